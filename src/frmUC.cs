@@ -210,8 +210,8 @@ namespace UnicodeConvertor
             string pth = System.Windows.Forms.Application.ExecutablePath;
             string key = "";
 
-            pth = pth.Substring(0, pth.LastIndexOf('\\'));
-            pth += "\\ucfilter.dat";
+            pth = pth.Substring(0, pth.LastIndexOf(Path.DirectorySeparatorChar));
+            pth += Path.DirectorySeparatorChar + "ucfilter.dat";
             if (!File.Exists(pth))
             {
                 return 0;
@@ -269,8 +269,8 @@ namespace UnicodeConvertor
             }
 
             pth = System.Windows.Forms.Application.ExecutablePath;
-            pth = pth.Substring(0, pth.LastIndexOf('\\'));
-            pth += "\\" + FontMatchFile;
+            pth = pth.Substring(0, pth.LastIndexOf(Path.DirectorySeparatorChar));
+            pth += Path.DirectorySeparatorChar + FontMatchFile;
 
             if (!TRIAL)
             {
@@ -372,7 +372,7 @@ namespace UnicodeConvertor
         }
 
         /* Function used to initially create Language Filter Data. */
-        private void SaveLanguageData()
+        internal static void SaveLanguageData()
         {
             // Writes ucfilter.dat from the built-in data. A language's position in ld is the
             // number used by cbLang, fontsDef and EncodingOffset.
@@ -417,8 +417,8 @@ namespace UnicodeConvertor
 
             int TotalLanguages = ld.Count;
             string pth = System.Windows.Forms.Application.ExecutablePath;
-            pth = pth.Substring(0, pth.LastIndexOf('\\'));
-            pth += "\\ucfilter.dat";
+            pth = pth.Substring(0, pth.LastIndexOf(Path.DirectorySeparatorChar));
+            pth += Path.DirectorySeparatorChar + "ucfilter.dat";
             Header header = new Header();
             header.CompiledDate = new DateTime(2016, 02, 18);
 
@@ -481,8 +481,8 @@ namespace UnicodeConvertor
         {
             string ps_path;
             ps_path = System.Windows.Forms.Application.ExecutablePath;
-            ps_path = ps_path.Substring(0, ps_path.LastIndexOf('\\'));
-            ps_path += "\\Unicode Convertor Reference.pdf";
+            ps_path = ps_path.Substring(0, ps_path.LastIndexOf(Path.DirectorySeparatorChar));
+            ps_path += Path.DirectorySeparatorChar + "Unicode Convertor Reference.pdf";
 
             if (File.Exists(ps_path))
             {
