@@ -591,7 +591,9 @@ namespace UnicodeConvertor
         /// <summary>
         /// Function used to convert a Text file to Unicode Text or Rich Text format.
         /// </summary>
-        private void TXTtoTXTConvert()
+        /// <param name="sourceText">Text already taken from the source (KWP), converted with the
+        /// active tables in place of the source file's contents.</param>
+        private void TXTtoTXTConvert(string sourceText = null)
         {
             // The last output option copies the source unchanged, overwriting the destination.
             if (cbOutput.SelectedIndex == cbOutput.Items.Count - 1)
@@ -603,7 +605,7 @@ namespace UnicodeConvertor
             }
 
             // Plain text carries no font names, so the language and font type cannot be detected.
-            if ((cbLang.SelectedItem.ToString() == "--Auto--") || (cbFontType.SelectedItem.ToString() == "--Auto--"))
+            if ((sourceText == null) && ((cbLang.SelectedItem.ToString() == "--Auto--") || (cbFontType.SelectedItem.ToString() == "--Auto--")))
             {
                 MessageBox.Show("For Text Files, you must select a Language and Font type\nCannot process the file", "Font Type Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 bProcess = false;
@@ -625,7 +627,7 @@ namespace UnicodeConvertor
             pbprocess.Step = 1;
             try
             {
-                sourceBuffer = MyReader.ReadToEnd();
+                sourceBuffer = sourceText ?? MyReader.ReadToEnd();
                 MyReader.Close();
                 // Without this trailing line break, the last line would not match READLINE.
                 sourceBuffer = sourceBuffer.Insert(sourceBuffer.Length, "\r\n");
@@ -727,6 +729,23 @@ namespace UnicodeConvertor
             sr += "Changed Font Encoding from " + cbFontType.SelectedItem + " to Unicode: " + cbOutput.SelectedItem;
             sr += "Process Completed! Total elapsed in milli Seconds: " + (TimeIntervel1).ToString();
             MessageBox.Show(sr, "Text to Text Conversion");
+        }
+
+        /// <summary>
+        /// Function used to convert a Kamban Word Processor file: the text after its 365-byte
+        /// header, up to the end marker, one byte a glyph in the Tamil TAM encoding, goes through
+        /// the text conversion. A file without the signature is text from its first byte.
+        /// </summary>
+        private void KWPConvert()
+        {
+            byte[] kwp = File.ReadAllBytes(tbSource.Text);
+            int start = (kwp.Length >= 365 && kwp[0] == 0xD2 && kwp[1] == 0xB0 && kwp[2] == 0xAC && kwp[3] == 0xFF) ? 365 : 0;
+            // Latin-1 gives one character a byte, whatever the system code page.
+            string text = Encoding.GetEncoding(28591).GetString(kwp, start, kwp.Length - start);
+            int end = text.IndexOf("~`!@#$%^&*()-+|=-TeCfMt", StringComparison.Ordinal);
+            nActiveLanguage = (int)LANGUAGEID.TAMIL;
+            nActiveFontType = (int)FONTENCODING.ta_TAM - EncodingOffset[nActiveLanguage];
+            TXTtoTXTConvert((end < 0) ? text : text.Substring(0, end));
         }
 
         public String GetReplacementFont()
