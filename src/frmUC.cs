@@ -654,15 +654,6 @@ namespace UnicodeConvertor
                         // empty lines.
                         sr = (RegeMatches[i].Length >= 2) ? sourceBuffer.Substring(RegeMatches[i].Index, (RegeMatches[i].Length - 2)) : "";
                         sr = TXTConvert(sr);
-
-                        if ((sr.Length > 0) && (i == RegeMatches.Count - 1))
-                        {
-                            // Remove the CR and LF
-                            if (sr.Length > 1)
-                                sr = sr.Remove(sr.Length - 2);
-                            else
-                                sr = sr.Remove(sr.Length - 1);
-                        }
                         // Lines are rejoined with CR LF, with none after the last line.
                         sr += (i == RegeMatches.Count - 1) ? "" : "\r\n";
                         txtDestination += sr;
