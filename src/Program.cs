@@ -19,7 +19,12 @@ namespace UnicodeConvertor
             }
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new frmUC());
+            frmUC form = new frmUC();
+            // The window has closed itself when ucfilter.dat could not be loaded.
+            if (!form.IsDisposed)
+            {
+                Application.Run(form);
+            }
         }
     }
 }
