@@ -45,5 +45,23 @@ namespace UnicodeConvertor.Tests
         {
             Assert.AreEqual(Words + "2026", Convert("A7 AA D3 AF D9 20 BC A1 DF C5 20 BD A1 DF AE D3 AD D9 20 BD AE BE AD 20 A9 DF A5 D9 C5 20 E0", 3));
         }
+
+        /// <summary>ReAlignText moves prefix vowel signs behind their consonant and merges o/oo/au.</summary>
+        [Test]
+        public void ReAlignTextRules()
+        {
+            using (FormDriver d = new FormDriver())
+            {
+                Assert.AreEqual("கை", d.Form.ReAlignText("\u0BC8க"));
+                Assert.AreEqual("கொ", d.Form.ReAlignText("\u0BC6கா"));
+                Assert.AreEqual("கோ", d.Form.ReAlignText("\u0BC7கா"));
+                Assert.AreEqual("கௌ", d.Form.ReAlignText("\u0BC6க\u0BCC"));
+                // Not moved in front of unconverted text, nor at the end of the text.
+                Assert.AreEqual("\u0BC6a", d.Form.ReAlignText("\u0BC6a"));
+                Assert.AreEqual("க\u0BC8", d.Form.ReAlignText("க\u0BC8"));
+                // An aa-sign glyph directly before i or ii is the letter ra.
+                Assert.AreEqual("கரி", d.Form.ReAlignText("கா\u0BBF"));
+            }
+        }
     }
 }

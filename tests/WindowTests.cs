@@ -245,9 +245,9 @@ namespace UnicodeConvertor.Tests
         {
             using (FormDriver d = new FormDriver())
             {
-                string fonts = @"{\f1 TSC_Avarangal;}";
-                string body = @"\f1\fs36 " + TsciiTamil + @"\f0\fs20 hello";
-                StringAssert.StartsWith("தமிழ் hello", ConvertRtf(d, fonts, body, 0));
+                string fonts = @"{\f1 TSC_Avarangal;}{\f2 Nudi 01 e;}";
+                string body = @"\f1\fs36 " + TsciiTamil + @"\f2 P\'c0\'a3\'c0\'dfq\'c0 \f0\fs20 hello";
+                StringAssert.StartsWith("தமிழ் ಕನ್ನಡ hello", ConvertRtf(d, fonts, body, 0));
                 // Mono's RTF writer names the installed substitute face, so only sizes are checked.
                 string rtf = ConvertRtf(d, fonts, body, 1);
                 StringAssert.Contains(@"\fs36", rtf);
