@@ -1796,7 +1796,7 @@ namespace UnicodeConvertor
                                 strTemp += tmp.ToString();
                             }
                         }
-                        if (sr[i + 1] == 0xE1 || sr[i + 1] == 0xE5)
+                        if (i + 1 < sr.Length && (sr[i + 1] == 0xE1 || sr[i + 1] == 0xE5))
                         {
                             i++;
                         }

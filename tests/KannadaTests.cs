@@ -44,6 +44,8 @@ namespace UnicodeConvertor.Tests
         {
             // ಮ (Ê á), ಯ (¿ á), ಝ (Ã k á), ಕೈ (P æ ç), ಮೊ (Ê æ ã)
             AreEqual("ಮ ಯ ಝ ಕೈ ಮೊ", Convert("Êá ¿á Ãká Pæç Êæã", 0));
+            // A line that ends in the tail, with no hook after it.
+            AreEqual("ಝ", Convert("Ãk", 0));
         }
 
         [Test]
