@@ -296,6 +296,7 @@ namespace UnicodeConvertor
             // included; otherwise the whole file is ignored.
             if (str != "Font Matching Listing")
             {
+                sr.Close();
                 return;
             }
             lvFont.View = View.Details;
@@ -361,14 +362,18 @@ namespace UnicodeConvertor
                 if (Languagename.Key == null)
                     continue;
 
-                // The type index is the encoding value minus the language's EncodingOffset. Add
-                // throws if the font name is already in fontsDef, including names that came from
-                // ucfilter.dat.
+                // A font already in fontsDef, from an earlier line or from ucfilter.dat, keeps its
+                // first definition and the line is dropped.
+                if (fontsDef.ContainsKey(fntkey))
+                    continue;
+
+                // The type index is the encoding value minus the language's EncodingOffset.
                 fontsDef.Add(fntkey, new FontsDefined((int)Languagename.Value, (((int)encodingfaceName.Value) - EncodingOffset[(int)Languagename.Value]), strReplaceFont));
 
                 ListViewItem lstvi = new ListViewItem(new string[] { fntkey, strEncoding });
                 lvFont.Items.Add(lstvi);
             }
+            sr.Close();
         }
 
         /* Function used to initially create Language Filter Data. */

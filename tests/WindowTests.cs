@@ -71,7 +71,9 @@ namespace UnicodeConvertor.Tests
                 "ABC|TA_TAM\r\n" +
                 "AVeryLongFontNameThatRunsPastForty | TA_TAM\r\n" +
                 "Unknown Font | TA_XYZ\r\n" +
-                "KnFont | KA_NUDI\r\n");
+                "KnFont | KA_NUDI\r\n" +
+                "MyTscFont | TA_TAM\r\n" +
+                "Nudi | KA_SHREE\r\n");
             try
             {
                 using (FormDriver d = new FormDriver())
@@ -82,8 +84,6 @@ namespace UnicodeConvertor.Tests
                     // A run in the matched face converts as TSCII.
                     StringAssert.StartsWith("தமிழ் ", ConvertRtf(d, @"{\f1 MyTscFont;}", @"\f1\fs24 " + TsciiTamil, 0));
                 }
-                // LoadFontList leaves its reader open, so the file is replaced rather than rewritten.
-                File.Delete(list);
                 File.WriteAllText(list, "font matching listing\r\nMyTscFont | TA_TSC\r\n");
                 using (FormDriver d = new FormDriver())
                 {
