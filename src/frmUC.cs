@@ -1302,7 +1302,8 @@ namespace UnicodeConvertor
                 while (nPosition >= 0)
                 {
                     rtBox1.SelectedText = tbReplace.Text;
-                    nPosition = rtBox1.Find(tbFind.Text, nPosition + 1, RichTextBoxFinds.None);
+                    // The search goes on after the inserted text, which may hold the find text.
+                    nPosition = rtBox1.Find(tbFind.Text, nPosition + tbReplace.Text.Length, RichTextBoxFinds.None);
                 }
             }
             if (cbFormat.SelectedIndex == 0)
