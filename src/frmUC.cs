@@ -192,6 +192,7 @@ namespace UnicodeConvertor
                     MessageBox.Show("Missing or no Filter Data Available. Unable to Proceed", "Loading Filter Data");
                 }
                 this.Close();
+                return;
             }
             // FillData selects the first language, which fills cbFontType before the other combos
             // are set.
