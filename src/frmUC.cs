@@ -545,7 +545,7 @@ namespace UnicodeConvertor
             bOverWrite = false;
             pbprocess.Minimum = 0;
             pbprocess.Value = 0;
-            stop1.Start();
+            stop1.Restart();
             // Runs on the UI thread. The loops keep the window responsive with
             // Application.DoEvents.
             ProcessFile();
