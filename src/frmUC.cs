@@ -715,6 +715,9 @@ namespace UnicodeConvertor
             catch (Exception e)
             {
                 MessageBox.Show("An Exception Error Occured. Nature of Exception: " + e, "Exception Error");
+                bProcess = false;
+                stop1.Stop();
+                return;
             }
 
             bProcess = false;
