@@ -755,7 +755,7 @@ namespace UnicodeConvertor
             string strFontType = LD[nActiveLanguage].FontTypes[nActiveFontType];
             FONTENCODING encoding = LD[nActiveLanguage].FontEncoding[nActiveFontType];
 
-            if ((encoding == FONTENCODING.ta_TAB) || (encoding == FONTENCODING.ta_TAB) || (encoding == FONTENCODING.ta_TSC))
+            if ((encoding == FONTENCODING.ta_TAM) || (encoding == FONTENCODING.ta_TAB) || (encoding == FONTENCODING.ta_TSC))
             {
                 return strReplacementFont;
             }
