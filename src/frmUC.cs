@@ -851,10 +851,10 @@ namespace UnicodeConvertor
                 tbSource.SelectionStart = tbSource.Text.Length - 1;
                 // The destination is the source name plus "_UC": "a.txt" gives "a_UC.txt", and
                 // ".kwp" becomes ".rtf".
-                string pth = ofd.FileName.Substring(ofd.FileName.LastIndexOf('.'));
+                string pth = Path.GetExtension(ofd.FileName);
                 if (pth == ".kwp")
                     pth = ".rtf";
-                tbDestination.Text = ofd.FileName.Substring(0, ofd.FileName.LastIndexOf('.')) + "_UC" + pth;
+                tbDestination.Text = Path.ChangeExtension(ofd.FileName, null) + "_UC" + pth;
                 tbDestination.SelectionStart = tbDestination.Text.Length - 1;
                 btnConvert.Enabled = true;
                 // RTF and KWP sources switch to --Auto-- so fonts are detected from the file.
