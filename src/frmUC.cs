@@ -2421,8 +2421,8 @@ namespace UnicodeConvertor
 
         private void cbFormat_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Keeps the destination extension in step with the format. A '.' is added first when
-            // the name has none, so LastIndexOf finds it.
+            // Keeps the destination extension in step with the format. A name without one gets
+            // the extension added.
             if (tbDestination.Text != "")
             {
                 if (tbDestination.Text.IndexOf('.') < 0)
@@ -2431,11 +2431,11 @@ namespace UnicodeConvertor
                 }
                 if (cbFormat.SelectedIndex == 0)
                 {
-                    tbDestination.Text = tbDestination.Text.Substring(0, tbDestination.Text.LastIndexOf('.')) + ".txt";
+                    tbDestination.Text = Path.ChangeExtension(tbDestination.Text, ".txt");
                 }
                 else
                 {
-                    tbDestination.Text = tbDestination.Text.Substring(0, tbDestination.Text.LastIndexOf('.')) + ".rtf";
+                    tbDestination.Text = Path.ChangeExtension(tbDestination.Text, ".rtf");
                 }
                 tbDestination.SelectionStart = tbDestination.Text.Length - 1;
             }

@@ -161,6 +161,14 @@ namespace UnicodeConvertor.Tests
                 Assert.AreEqual(Path.Combine(Temp.Dir, "a_UC.rtf"), d.Text("tbDestination").Text);
                 d.Combo("cbFormat").SelectedIndex = 0;
                 Assert.AreEqual(Path.Combine(Temp.Dir, "a_UC.txt"), d.Text("tbDestination").Text);
+
+                // A name without an extension, in a folder whose name has a '.'.
+                string folder = Path.Combine(Temp.Dir, "a.b");
+                Directory.CreateDirectory(folder);
+                File.WriteAllBytes(Path.Combine(folder, "notes"), new byte[] { 0x41 });
+                d.PickSource(Path.Combine(folder, "notes"), 4);
+                d.Combo("cbFormat").SelectedIndex = 1;
+                Assert.AreEqual(Path.Combine(folder, "notes_UC.rtf"), d.Text("tbDestination").Text);
             }
         }
 
