@@ -421,7 +421,6 @@ namespace UnicodeConvertor
             Lang.SecondHalf.Add(kanada.strNudiSecondHalf);
             ld.Add(Lang);
 
-            int TotalLanguages = ld.Count;
             string pth = System.Windows.Forms.Application.ExecutablePath;
             pth = pth.Substring(0, pth.LastIndexOf(Path.DirectorySeparatorChar));
             pth += Path.DirectorySeparatorChar + "ucfilter.dat";
@@ -446,8 +445,6 @@ namespace UnicodeConvertor
         {
             // Replaces the designer's items. "--Auto--" goes last, at index LD.Count, and the
             // handlers detect it by this exact text.
-            List<string> strFntType = new List<string>();
-
             cbLang.Items.Clear();
             for (int i = 0; i < LD.Count; i++)
             {
@@ -624,7 +621,7 @@ namespace UnicodeConvertor
             Numerals = LD[nActiveLanguage].Numerals.ToArray();
             string sr;
             string sourceBuffer;
-            string txtSource = "", txtDestination = "";
+            string txtDestination = "";
 
             // Encoding.Default decodes with the system code page, so each source byte becomes one
             // character. Characters it yields above 255 are folded back by htXtndChar.
@@ -959,9 +956,7 @@ namespace UnicodeConvertor
             // SelectedIndex raises cbFontType_SelectedIndexChanged, and nActiveFontType must be
             // below the new item count.
             cbFontType.Items.Clear();
-            List<string> strFntType = new List<string>();
-
-            strFntType = LD[nActiveLanguage].FontTypes;
+            List<string> strFntType = LD[nActiveLanguage].FontTypes;
             for (int i = 0; i < strFntType.Count; i++)
             {
                 cbFontType.Items.Add(strFntType[i].Substring(0, strFntType[i].IndexOf('|')).Trim());
@@ -1133,7 +1128,6 @@ namespace UnicodeConvertor
             // Converts in place inside a RichTextBox so each run keeps its size and position. Only
             // runs whose font GetLanguageAndFontType recognises are changed.
             RichTextBox rtBox1 = new RichTextBox();
-            RichTextBox rtOut = new RichTextBox();
 
             rtBox1.LoadFile(tbSource.Text);
 
@@ -1143,12 +1137,11 @@ namespace UnicodeConvertor
             // again after the loop.
             rtBox1.AppendText((srSearch));
             rtBox1.HideSelection = true;
-            int nPosition, nBegin, nEnd;
+            int nPosition, nBegin;
             string fontname = "", oldfontname = "";
             string fontface = "";
             // Text is taken in chunks that run from nBegin through the next space.
             nPosition = rtBox1.Find((srSearch), 0, RichTextBoxFinds.None);
-            nEnd = -1;
             string fntface = "";
 
             Font selfont;
@@ -1240,10 +1233,7 @@ namespace UnicodeConvertor
 
                         if (strDFontName != "")
                         {
-                            string fntnw;
                             int oposition;
-
-                            oposition = test;
 
                             rtBox1.SelectionLength = 1;
                             // Extends the run while the next character's font name contains that
@@ -1361,7 +1351,6 @@ namespace UnicodeConvertor
         private string GetLanguageAndFontType(string strFont)
         {
             string strFontType;
-            List<string> strFntType = new List<string>();
             // Returns the face to write for a run, or "" to leave the run unconverted. As side
             // effects it loads the tables and sets nActiveLanguage and nActiveFontType for
             // TXTConvert.
