@@ -1074,21 +1074,21 @@ namespace UnicodeConvertor
             string strBuffer = "";
             for (int i = 0; i < strSource.Length; i++)
             {
-                if (strSource[i] == (char)0x0BC8
-                    && i < strSource.Length - 1 && ((int)strSource[i + 1] > 255))
+                if (strSource[i] == 0x0BC8
+                    && i < strSource.Length - 1 && (strSource[i + 1] > 255))
                 {
                     strBuffer += strSource[i + 1].ToString();
                     strBuffer += strSource[i].ToString();
                     i++;
                     continue;
                 }
-                if ((strSource[i] == (char)0x0BC6 || strSource[i] == (char)0x0BC7)
+                if ((strSource[i] == 0x0BC6 || strSource[i] == 0x0BC7)
                     && i < strSource.Length - 1)
                 {
                     if (i < strSource.Length - 2 &&
-                        (strSource[i + 2] == (char)0x0BBE || strSource[i + 2] == (char)0x0BCC))
+                        (strSource[i + 2] == 0x0BBE || strSource[i + 2] == 0x0BCC))
                     {
-                        if (strSource[i + 2] == (char)0x0BCC)
+                        if (strSource[i + 2] == 0x0BCC)
                         {
                             strBuffer += strSource[i + 1].ToString();
                             strBuffer += strSource[i + 2].ToString();
@@ -1096,14 +1096,14 @@ namespace UnicodeConvertor
                         else
                         {
                             strBuffer += strSource[i + 1].ToString();
-                            strBuffer += (strSource[i] == (char)0x0BC6) ? "ொ" : "ோ";
+                            strBuffer += (strSource[i] == 0x0BC6) ? "ொ" : "ோ";
                         }
                         i++;
                         // All three characters are consumed.
                         i++;
                         continue;
                     }
-                    if ((int)strSource[i + 1] > 255)
+                    if (strSource[i + 1] > 255)
                     {
                         strBuffer += strSource[i + 1].ToString();
                         strBuffer += strSource[i].ToString();
@@ -1114,8 +1114,8 @@ namespace UnicodeConvertor
                 strBuffer += strSource[i].ToString();
             }
             // After reordering, 0x0BBE directly before 0x0BBF or 0x0BC0 is replaced by 0x0BB0.
-            strBuffer = strBuffer.Replace((char)0x0BBE + "" + (char)0x0BBF, (char)0x0BB0 + "" + (char)0x0BBF);
-            strBuffer = strBuffer.Replace((char)0x0BBE + "" + (char)0x0BC0, (char)0x0BB0 + "" + (char)0x0BC0);
+            strBuffer = strBuffer.Replace("\u0BBE\u0BBF", "\u0BB0\u0BBF");
+            strBuffer = strBuffer.Replace("\u0BBE\u0BC0", "\u0BB0\u0BC0");
             return strBuffer;
         }
 
@@ -1934,42 +1934,42 @@ namespace UnicodeConvertor
             // Three passes followed by KannadaThirdPass. Any 0xCD3 is dropped.
             for (int i = 0; i < sr.Length; i++)
             {
-                if ((int)sr[i] != 0xCD3)
+                if (sr[i] != 0xCD3)
                 {
                     if (i >= 1)
                     {
                         // Two-part signs are merged into the single literal shown: 0xCBF + 0xCD5,
                         // 0xCC6 + 0xCD5, 0xCCA + 0xCD5, and 0xCC6 + 0xCD6.
-                        if ((int)sr[i] == 0xCD5 && (int)sr[i - 1] == 0xCBF)
+                        if (sr[i] == 0xCD5 && sr[i - 1] == 0xCBF)
                         {
                             strTemp = strTemp.Remove(strTemp.Length - 1);
                             strTemp += "ೀ";
                             continue;
                         }
-                        if ((int)sr[i] == 0xCD5 && (int)sr[i - 1] == 0xCC6)
+                        if (sr[i] == 0xCD5 && sr[i - 1] == 0xCC6)
                         {
                             strTemp = strTemp.Remove(strTemp.Length - 1);
                             strTemp += "ೇ";
                             continue;
                         }
-                        if ((int)sr[i] == 0xCD5 && (int)sr[i - 1] == 0xCCA)
+                        if (sr[i] == 0xCD5 && sr[i - 1] == 0xCCA)
                         {
                             strTemp = strTemp.Remove(strTemp.Length - 1);
                             strTemp += "ೋ";
                             continue;
                         }
-                        if ((int)sr[i] == 0xCD6 && (int)sr[i - 1] == 0xCC6)
+                        if (sr[i] == 0xCD6 && sr[i - 1] == 0xCC6)
                         {
                             strTemp = strTemp.Remove(strTemp.Length - 1);
                             strTemp += "ೈ";
                             continue;
                         }
 
-                        if ((int)sr[i] == 0xCCF)
+                        if (sr[i] == 0xCCF)
                         {
                             int char1;
                             bool bresult = true;
-                            char1 = (int)sr[i - 1];
+                            char1 = sr[i - 1];
                             // 0xCCF after 0xCA1, 0xCA6, 0xCAA or 0xCAC replaces that letter with
                             // the literal shown and is itself dropped.
                             switch (char1)
@@ -2000,43 +2000,43 @@ namespace UnicodeConvertor
                             }
                             if (bresult == true) continue;
 
-                            if ((int)sr[i] == 0xCD5 && (int)sr[i - 1] == 0xCBF)
+                            if (sr[i] == 0xCD5 && sr[i - 1] == 0xCBF)
                             {
                                 strTemp = strTemp.Remove(strTemp.Length - 1);
                                 strTemp += "ೀ";
                                 continue;
                             }
-                            if ((int)sr[i] == 0xCD5 && (int)sr[i - 1] == 0xCC6)
+                            if (sr[i] == 0xCD5 && sr[i - 1] == 0xCC6)
                             {
                                 strTemp = strTemp.Remove(strTemp.Length - 1);
                                 strTemp += "ೇ";
                                 continue;
                             }
-                            if ((int)sr[i] == 0xCD5 && (int)sr[i - 1] == 0xCCA)
+                            if (sr[i] == 0xCD5 && sr[i - 1] == 0xCCA)
                             {
                                 strTemp = strTemp.Remove(strTemp.Length - 1);
                                 strTemp += "ೋ";
                                 continue;
                             }
-                            if ((int)sr[i] == 0xCD5 && strTemp.Last() == 0xCCA)
+                            if (sr[i] == 0xCD5 && strTemp.Last() == 0xCCA)
                             {
                                 strTemp = strTemp.Remove(strTemp.Length - 1);
                                 strTemp += "ೋ";
                                 continue;
                             }
-                            if ((int)sr[i] == 0xCD6 && (int)sr[i - 1] == 0xCC6)
+                            if (sr[i] == 0xCD6 && sr[i - 1] == 0xCC6)
                             {
                                 strTemp = strTemp.Remove(strTemp.Length - 1);
                                 strTemp += "ೈ";
                                 continue;
                             }
-                            if ((int)sr[i] == 0xCC2 && (int)sr[i - 1] == 0xCC6)
+                            if (sr[i] == 0xCC2 && sr[i - 1] == 0xCC6)
                             {
                                 strTemp = strTemp.Remove(strTemp.Length - 1);
                                 strTemp += "ೊ";
                                 continue;
                             }
-                            if (i == 1 && ((int)sr[i] >= 0xC95 && (int)sr[i] <= 0xCB9) && (int)sr[i - 1] == 0xCCD)
+                            if (i == 1 && (sr[i] >= 0xC95 && sr[i] <= 0xCB9) && sr[i - 1] == 0xCCD)
                             {
                                 strTemp = "";
                                 strTemp += sr[i].ToString();
@@ -2047,7 +2047,7 @@ namespace UnicodeConvertor
                         }
                         // A sign from 0xCBE to 0xCCC followed by 0xCCD is reordered to 0xCCD,
                         // sign, next character. The bound keeps i + 1 inside the string.
-                        if (i <= sr.Length - 2 && ((int)sr[i - 1] >= 0xCBE && (int)sr[i - 1] <= 0xCCC) && (int)sr[i] == 0xCCD)
+                        if (i <= sr.Length - 2 && (sr[i - 1] >= 0xCBE && sr[i - 1] <= 0xCCC) && sr[i] == 0xCCD)
                         {
                             strTemp = strTemp.Remove(strTemp.Length - 1);
                             strTemp += sr[i].ToString();
@@ -2059,7 +2059,7 @@ namespace UnicodeConvertor
                     }
                     if (i >= 2)
                     {
-                        if ((int)sr[i] == 0xCCF)
+                        if (sr[i] == 0xCCF)
                         {
                             // From index 2, 0xCCF after one of the listed letter-plus-0xCBF pairs
                             // changes the letter. Any other 0xCCF there is dropped.
@@ -2086,7 +2086,7 @@ namespace UnicodeConvertor
                             }
                         }
                         // 0xCC1 after 0xCAF, 0xCBF is dropped.
-                        if (((int)sr[i] == 0xCC1) && ((int)sr[i - 2] == 0xCAF) && ((int)sr[i - 1] == 0xCBF))
+                        if ((sr[i] == 0xCC1) && (sr[i - 2] == 0xCAF) && (sr[i - 1] == 0xCBF))
                         {
                             continue;
                         }
@@ -2100,7 +2100,7 @@ namespace UnicodeConvertor
             for (int i = 0; i < sr.Length; i++)
             {
                 // Pass 2: 0xCBC after a sign from 0xCBE to 0xCD6 moves in front of it.
-                if (i >= 1 && ((int)sr[i] == 0xCBC) && (((int)sr[i - 1] >= 0xCBE) && ((int)sr[i - 1] <= 0xCD6)))
+                if (i >= 1 && (sr[i] == 0xCBC) && ((sr[i - 1] >= 0xCBE) && (sr[i - 1] <= 0xCD6)))
                 {
                     strTemp = strTemp.Remove(strTemp.Length - 1);
                     strTemp += sr[i].ToString();
@@ -2118,14 +2118,14 @@ namespace UnicodeConvertor
             {
                 if (i >= 1)
                 {
-                    if ((int)sr[i - 1] == 0xCBF && (int)sr[i] == 0xCD5)
+                    if (sr[i - 1] == 0xCBF && sr[i] == 0xCD5)
                     {
                         strTemp = strTemp.Remove(strTemp.Length - 1);
                         strTemp += "ೀ";
                         continue;
                     }
                     // 0xCCD after a character from 0xCBE to 0xCCD moves in front of it.
-                    if (((int)sr[i] == 0xCCD) && (int)sr[i - 1] >= 0xCBE && (int)sr[i - 1] <= 0xCCD)
+                    if ((sr[i] == 0xCCD) && sr[i - 1] >= 0xCBE && sr[i - 1] <= 0xCCD)
                     {
                         char tmp = strTemp[strTemp.Length - 1];
                         strTemp = strTemp.Remove(strTemp.Length - 1);
@@ -2148,48 +2148,48 @@ namespace UnicodeConvertor
             // after 0xCAF followed by 0xCBF or 0xCC6.
             for (int i = 0; i < sr.Length; i++)
             {
-                if ((int)sr[i] != 0xCD3)
+                if (sr[i] != 0xCD3)
                 {
                     if (i >= 1)
                     {
-                        if ((int)sr[i] == 0xCD5 && (int)sr[i - 1] == 0xCBF)
+                        if (sr[i] == 0xCD5 && sr[i - 1] == 0xCBF)
                         {
                             strTemp = strTemp.Remove(strTemp.Length - 1);
                             strTemp += "ೀ";
                             continue;
                         }
-                        if ((int)sr[i] == 0xCD5 && (int)sr[i - 1] == 0xCC6)
+                        if (sr[i] == 0xCD5 && sr[i - 1] == 0xCC6)
                         {
                             strTemp = strTemp.Remove(strTemp.Length - 1);
                             strTemp += "ೇ";
                             continue;
                         }
-                        if ((int)sr[i] == 0xCD5 && (int)sr[i - 1] == 0xCCA)
+                        if (sr[i] == 0xCD5 && sr[i - 1] == 0xCCA)
                         {
                             strTemp = strTemp.Remove(strTemp.Length - 1);
                             strTemp += "ೋ";
                             continue;
                         }
                         // The empty check guards Last(), which throws on an empty sequence.
-                        if ((int)sr[i] == 0xCD5 && strTemp != "" && strTemp.Last() == 0xCCA)
+                        if (sr[i] == 0xCD5 && strTemp != "" && strTemp.Last() == 0xCCA)
                         {
                             strTemp = strTemp.Remove(strTemp.Length - 1);
                             strTemp += "ೋ";
                             continue;
                         }
-                        if ((int)sr[i] == 0xCD6 && (int)sr[i - 1] == 0xCC6)
+                        if (sr[i] == 0xCD6 && sr[i - 1] == 0xCC6)
                         {
                             strTemp = strTemp.Remove(strTemp.Length - 1);
                             strTemp += "ೈ";
                             continue;
                         }
-                        if ((int)sr[i] == 0xCC2 && (int)sr[i - 1] == 0xCC6)
+                        if (sr[i] == 0xCC2 && sr[i - 1] == 0xCC6)
                         {
                             strTemp = strTemp.Remove(strTemp.Length - 1);
                             strTemp += "ೊ";
                             continue;
                         }
-                        if (i == 1 && ((int)sr[i] >= 0xC95 && (int)sr[i] <= 0xCB9) && (int)sr[i - 1] == 0xCCD)
+                        if (i == 1 && (sr[i] >= 0xC95 && sr[i] <= 0xCB9) && sr[i - 1] == 0xCCD)
                         {
                             strTemp = "";
                             strTemp += sr[i].ToString();
@@ -2199,7 +2199,7 @@ namespace UnicodeConvertor
                         }
                     }
 
-                    if (i >= 2 && (int)sr[i] == 0xCC1 && (int)sr[i - 2] == 0xCAF && ((int)sr[i - 1] == 0xCBF || (int)sr[i - 1] == 0xCC6))
+                    if (i >= 2 && sr[i] == 0xCC1 && sr[i - 2] == 0xCAF && (sr[i - 1] == 0xCBF || sr[i - 1] == 0xCC6))
                     {
                     }
                     else
@@ -2213,7 +2213,7 @@ namespace UnicodeConvertor
             strTemp = "";
             for (int i = 0; i < sr.Length; i++)
             {
-                if (i >= 1 && ((int)sr[i] == 0xCCD) && (((int)sr[i - 1] >= 0xCBE) && ((int)sr[i - 1] <= 0xCCD)))
+                if (i >= 1 && (sr[i] == 0xCCD) && ((sr[i - 1] >= 0xCBE) && (sr[i - 1] <= 0xCCD)))
                 {
                     char tmp = strTemp[strTemp.Length - 1];
                     strTemp = strTemp.Remove(strTemp.Length - 1);
@@ -2253,7 +2253,7 @@ namespace UnicodeConvertor
             for (int i = 0; i < sr.Length; i++)
             {
                 // Sign, 0xCCD, consonant becomes 0xCCD, consonant, sign: S V C gives V C S.
-                if (i >= 1 && i < (sr.Length - 1) && ((int)sr[i] == 0xCCD) && ((int)sr[i - 1] >= 0xCBE) && ((int)sr[i - 1] <= 0xCD6) && ((int)sr[i + 1] >= 0xC95) && ((int)sr[i + 1] <= 0xCB9))
+                if (i >= 1 && i < (sr.Length - 1) && (sr[i] == 0xCCD) && (sr[i - 1] >= 0xCBE) && (sr[i - 1] <= 0xCD6) && (sr[i + 1] >= 0xC95) && (sr[i + 1] <= 0xCB9))
                 {
                     strTemp = strTemp.Remove(strTemp.Length - 1);
                     strTemp += sr[i].ToString();
@@ -2271,7 +2271,7 @@ namespace UnicodeConvertor
             {
                 // 0xCD1 is replaced by the two-character literal, which is moved in front of the
                 // consonant before it.
-                if (i == 1 && ((int)sr[i] == 0xCD1))
+                if (i == 1 && (sr[i] == 0xCD1))
                 {
                     if (sr[i - 1] >= 0xC95 && sr[i - 1] <= 0xCB9)
                     {
@@ -2284,9 +2284,9 @@ namespace UnicodeConvertor
                     continue;
                 }
 
-                if (i >= 2 && ((int)sr[i] == 0xCD1))
+                if (i >= 2 && (sr[i] == 0xCD1))
                 {
-                    if ((int)sr[i - 1] >= 0xCBE && (int)sr[i - 1] <= 0xCCD)
+                    if (sr[i - 1] >= 0xCBE && sr[i - 1] <= 0xCCD)
                     {
                         if (sr[i - 2] >= 0xC95 && sr[i - 2] <= 0xCB9)
                         {
@@ -2318,16 +2318,16 @@ namespace UnicodeConvertor
             strTemp = "";
             for (int i = 0; i < sr.Length; i++)
             {
-                if (i == 1 && ((int)sr[i] == 0xCD1))
+                if (i == 1 && (sr[i] == 0xCD1))
                 {
                     strTemp += "ರ್";
                     continue;
                 }
-                if (i >= 2 && ((int)sr[i] == 0xCD1))
+                if (i >= 2 && (sr[i] == 0xCD1))
                 {
                     // A marker after a consonant and 0xCCD moves the literal before both; a marker
                     // after any other character is replaced in place.
-                    if ((int)sr[i - 1] == 0xCCD)
+                    if (sr[i - 1] == 0xCCD)
                     {
                         if ((sr[i - 2] >= 0xC95 && sr[i - 2] <= 0xCB9))
                         {
