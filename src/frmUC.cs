@@ -1046,9 +1046,7 @@ namespace UnicodeConvertor
                 }
             }
 
-            // Language 0 is the Tamil slot, as in EncodingOffset and the order SaveLanguageData
-            // writes.
-            if ((int)LD[nActiveLanguage].LanguageId == 0) /* Tamil Only */
+            if (LD[nActiveLanguage].LanguageId == LANGUAGEID.TAMIL) /* Tamil Only */
             {
                 return ReAlignText(buffer);
             }
