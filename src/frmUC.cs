@@ -70,7 +70,7 @@ namespace UnicodeConvertor
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.TextBox tbReplace;
         private System.Windows.Forms.Button btnConvert;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnHelp;
         private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.ComboBox cbFormat;
         private System.Windows.Forms.Label label9;
@@ -480,7 +480,7 @@ namespace UnicodeConvertor
         /// Event: Clicking on the ? button has no other function than to display
         /// the PDF file which is the Users' Documentation.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnHelp_Click(object sender, EventArgs e)
         {
             string ps_path;
             ps_path = System.Windows.Forms.Application.ExecutablePath;
@@ -2464,7 +2464,7 @@ namespace UnicodeConvertor
             this.label8 = new System.Windows.Forms.Label();
             this.tbReplace = new System.Windows.Forms.TextBox();
             this.btnConvert = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnHelp = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
             this.cbFormat = new System.Windows.Forms.ComboBox();
             this.label9 = new System.Windows.Forms.Label();
@@ -2683,15 +2683,15 @@ namespace UnicodeConvertor
             this.btnConvert.UseVisualStyleBackColor = true;
             this.btnConvert.Click += new System.EventHandler(this.btnConvert_Click);
             // 
-            // button1
+            // btnHelp
             // 
-            this.button1.Location = new System.Drawing.Point(489, 372);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 22;
-            this.button1.Text = "Help";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnHelp.Location = new System.Drawing.Point(489, 372);
+            this.btnHelp.Name = "btnHelp";
+            this.btnHelp.Size = new System.Drawing.Size(75, 23);
+            this.btnHelp.TabIndex = 22;
+            this.btnHelp.Text = "Help";
+            this.btnHelp.UseVisualStyleBackColor = true;
+            this.btnHelp.Click += new System.EventHandler(this.btnHelp_Click);
             // 
             // btnClose
             // 
@@ -2840,7 +2840,7 @@ namespace UnicodeConvertor
             this.Controls.Add(this.cbFormat);
             this.Controls.Add(this.label9);
             this.Controls.Add(this.btnClose);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnHelp);
             this.Controls.Add(this.btnConvert);
             this.Controls.Add(this.cbOutput);
             this.Controls.Add(this.label6);

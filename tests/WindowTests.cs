@@ -318,7 +318,7 @@ namespace UnicodeConvertor.Tests
             {
                 try
                 {
-                    d.Click("button1");
+                    d.Click("btnHelp");
                 }
                 catch (Win32Exception)
                 {
@@ -328,7 +328,7 @@ namespace UnicodeConvertor.Tests
                 File.Move(pdf, pdf + ".kept");
                 try
                 {
-                    d.Click("button1");
+                    d.Click("btnHelp");
                 }
                 finally
                 {
