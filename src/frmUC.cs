@@ -46,8 +46,8 @@ namespace UnicodeConvertor
         /// A position in the active language's font types, or -1 for --Auto--.
         /// </summary>
         int nActiveFontType = 0;
-        long TimeIntervel1;
-        Stopwatch stop1 = new Stopwatch();
+        long TimeInterval;
+        Stopwatch stopwatch = new Stopwatch();
         Regex reReadLine;
 
         private System.ComponentModel.IContainer components;
@@ -542,7 +542,7 @@ namespace UnicodeConvertor
             bOverWrite = false;
             pbprocess.Minimum = 0;
             pbprocess.Value = 0;
-            stop1.Restart();
+            stopwatch.Restart();
             // Runs on the UI thread. The loops keep the window responsive with
             // Application.DoEvents.
             ProcessFile();
@@ -588,7 +588,7 @@ namespace UnicodeConvertor
             // re-read from the combos; --Auto-- gives -1.
             nActiveLanguage = (cbLang.SelectedItem.ToString() == "--Auto--") ? -1 : cbLang.SelectedIndex;
             nActiveFontType = (cbFontType.SelectedItem.ToString() == "--Auto--") ? -1 : cbFontType.SelectedIndex;
-            TimeIntervel1 = 0;
+            TimeInterval = 0;
         }
 
         /// <summary>
@@ -603,7 +603,7 @@ namespace UnicodeConvertor
             {
                 File.Copy(tbSource.Text, tbDestination.Text, true);
                 bProcess = false;
-                stop1.Stop();
+                stopwatch.Stop();
                 return;
             }
 
@@ -612,7 +612,7 @@ namespace UnicodeConvertor
             {
                 MessageBox.Show("For Text Files, you must select a Language and Font type\nCannot process the file", "Font Type Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 bProcess = false;
-                stop1.Stop();
+                stopwatch.Stop();
                 return;
             }
 
@@ -646,10 +646,10 @@ namespace UnicodeConvertor
                         if (bProcess == false)
                         {
                             // Stop timing.
-                            stop1.Stop();
+                            stopwatch.Stop();
                             // Get the elapsed time as a TimeSpan value.
-                            TimeIntervel1 = stop1.ElapsedMilliseconds;
-                            MessageBox.Show("User Aborted the conversion Process\nTime elapsed in Milliseconds: " + TimeIntervel1.ToString(), "Process Aborted");
+                            TimeInterval = stopwatch.ElapsedMilliseconds;
+                            MessageBox.Show("User Aborted the conversion Process\nTime elapsed in Milliseconds: " + TimeInterval.ToString(), "Process Aborted");
                             return;
                         }
                         // Dropping two characters removes a CR LF pair, so source lines are
@@ -713,18 +713,18 @@ namespace UnicodeConvertor
             {
                 MessageBox.Show("An Exception Error Occured. Nature of Exception: " + e, "Exception Error");
                 bProcess = false;
-                stop1.Stop();
+                stopwatch.Stop();
                 return;
             }
 
             bProcess = false;
             btnClose.Text = "Close";
             pbprocess.Value = 0;
-            stop1.Stop();
-            TimeIntervel1 = stop1.ElapsedMilliseconds;
+            stopwatch.Stop();
+            TimeInterval = stopwatch.ElapsedMilliseconds;
             sr = "Completed Text to Text Conversion Process.\n";
             sr += "Changed Font Encoding from " + cbFontType.SelectedItem + " to Unicode: " + cbOutput.SelectedItem;
-            sr += "Process Completed! Total elapsed in milli Seconds: " + (TimeIntervel1).ToString();
+            sr += "Process Completed! Total elapsed in milli Seconds: " + (TimeInterval).ToString();
             MessageBox.Show(sr, "Text to Text Conversion");
         }
 
@@ -1155,10 +1155,10 @@ namespace UnicodeConvertor
                 if (bProcess == false)
                 {
                     // Stop timing.
-                    stop1.Stop();
+                    stopwatch.Stop();
                     // Get the elapsed time as a TimeSpan value.
-                    TimeIntervel1 = stop1.ElapsedMilliseconds;
-                    MessageBox.Show("User Aborted the conversion Process\nTime elapsed in Seconds: " + (TimeIntervel1 / 1000).ToString(), "Process Aborted");
+                    TimeInterval = stopwatch.ElapsedMilliseconds;
+                    MessageBox.Show("User Aborted the conversion Process\nTime elapsed in Seconds: " + (TimeInterval / 1000).ToString(), "Process Aborted");
                     return;
                 }
                 rtBox1.SelectionStart = nBegin;
@@ -1335,11 +1335,11 @@ namespace UnicodeConvertor
             }
             pbprocess.Value = 0;
             // Stop timing.
-            stop1.Stop();
+            stopwatch.Stop();
             // Get the elapsed time as a TimeSpan value.
-            TimeIntervel1 = stop1.ElapsedMilliseconds;
+            TimeInterval = stopwatch.ElapsedMilliseconds;
             MessageBox.Show("Completed RTF to RTF Conversion Process.\n" +
-                "Process Completed! Total elapsed in Seconds: " + (TimeIntervel1 / 1000).ToString(), "RTF to RTF Conversion");
+                "Process Completed! Total elapsed in Seconds: " + (TimeInterval / 1000).ToString(), "RTF to RTF Conversion");
         }
 
         /// <summary>
