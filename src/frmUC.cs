@@ -406,19 +406,19 @@ namespace UnicodeConvertor
             ld.Add(Lang);
 
 
-            KannadaData kanada = new KannadaData();
+            KannadaData kannada = new KannadaData();
             Lang = new LangData();
 
-            Lang.LanguageId = kanada.LId;
-            Lang.FontEncoding = kanada.fd;
-            Lang.LangName = kanada.Name;
-            Lang.FontTypes = new List<string>(kanada.FontType);
-            Lang.Numerals = new List<string>(kanada.strNumerals);
-            Lang.FirstHalf.Add(kanada.strShreeFirstHalf);
-            Lang.FirstHalf.Add(kanada.strNudiFirstHalf);
+            Lang.LanguageId = kannada.LId;
+            Lang.FontEncoding = kannada.fd;
+            Lang.LangName = kannada.Name;
+            Lang.FontTypes = new List<string>(kannada.FontType);
+            Lang.Numerals = new List<string>(kannada.strNumerals);
+            Lang.FirstHalf.Add(kannada.strShreeFirstHalf);
+            Lang.FirstHalf.Add(kannada.strNudiFirstHalf);
 
-            Lang.SecondHalf.Add(kanada.strShreeSecondHalf);
-            Lang.SecondHalf.Add(kanada.strNudiSecondHalf);
+            Lang.SecondHalf.Add(kannada.strShreeSecondHalf);
+            Lang.SecondHalf.Add(kannada.strNudiSecondHalf);
             ld.Add(Lang);
 
             string pth = System.Windows.Forms.Application.ExecutablePath;
@@ -848,10 +848,10 @@ namespace UnicodeConvertor
                 tbSource.SelectionStart = tbSource.Text.Length - 1;
                 // The destination is the source name plus "_UC": "a.txt" gives "a_UC.txt", and
                 // ".kwp" becomes ".rtf".
-                string pth = Path.GetExtension(ofd.FileName);
-                if (pth == ".kwp")
-                    pth = ".rtf";
-                tbDestination.Text = Path.ChangeExtension(ofd.FileName, null) + "_UC" + pth;
+                string extension = Path.GetExtension(ofd.FileName);
+                if (extension == ".kwp")
+                    extension = ".rtf";
+                tbDestination.Text = Path.ChangeExtension(ofd.FileName, null) + "_UC" + extension;
                 tbDestination.SelectionStart = tbDestination.Text.Length - 1;
                 btnConvert.Enabled = true;
                 // RTF and KWP sources switch to --Auto-- so fonts are detected from the file.
