@@ -1200,12 +1200,12 @@ namespace UnicodeConvertor
                 }
                 else
                 {
-                    int test, testend;
+                    int nCurrent, nChunkEnd;
 
-                    test = rtBox1.SelectionStart;
-                    testend = test + rtBox1.SelectionLength;
+                    nCurrent = rtBox1.SelectionStart;
+                    nChunkEnd = nCurrent + rtBox1.SelectionLength;
                     rtBox1.SelectionLength = 1;
-                    while (test < testend)
+                    while (nCurrent < nChunkEnd)
                     {
                         if (rtBox1.SelectionFont == null)
                         {
@@ -1231,25 +1231,25 @@ namespace UnicodeConvertor
 
                         if (strDFontName != "")
                         {
-                            int oposition;
+                            int nRunEnd;
 
                             rtBox1.SelectionLength = 1;
                             // Extends the run while the next character's font name contains that
-                            // prefix, never past testend.
+                            // prefix, never past nChunkEnd.
                             while (rtBox1.SelectionFont != null && rtBox1.SelectionFont.OriginalFontName.Contains(fontface))
                             {
                                 rtBox1.SelectionStart++;
-                                if (rtBox1.SelectionStart > testend)
+                                if (rtBox1.SelectionStart > nChunkEnd)
                                 {
                                     rtBox1.SelectionStart--;
                                     break;
                                 }
                             }
-                            oposition = rtBox1.SelectionStart - 1;
-                            // The run spans from test up to, but not including, the current
+                            nRunEnd = rtBox1.SelectionStart - 1;
+                            // The run spans from nCurrent up to, but not including, the current
                             // position.
-                            rtBox1.SelectionLength = rtBox1.SelectionStart - test;
-                            rtBox1.SelectionStart = test;
+                            rtBox1.SelectionLength = rtBox1.SelectionStart - nCurrent;
+                            rtBox1.SelectionStart = nCurrent;
 
                             rtBox1.SelectionFont = new Font(strDFontName, selfont.Size);
 
@@ -1258,19 +1258,19 @@ namespace UnicodeConvertor
                             {
                                 strPart = TXTConvert(strPart);
                                 rtBox1.SelectedText = strPart;
-                                rtBox1.SelectionStart = test + strPart.Length - 1;
+                                rtBox1.SelectionStart = nCurrent + strPart.Length - 1;
                                 rtBox1.SelectionLength = 1;
-                                test = rtBox1.SelectionStart;
-                                // A shorter result pulls testend in by the characters lost.
-                                // Example: an old end of 20 and a new end of 17 reduce testend by
+                                nCurrent = rtBox1.SelectionStart;
+                                // A shorter result pulls nChunkEnd in by the characters lost.
+                                // Example: an old end of 20 and a new end of 17 reduce nChunkEnd by
                                 // 3.
-                                if (oposition > test)
+                                if (nRunEnd > nCurrent)
                                 {
-                                    testend -= (oposition - test);
+                                    nChunkEnd -= (nRunEnd - nCurrent);
                                 }
                             }
                         }
-                        test++;
+                        nCurrent++;
                         rtBox1.SelectionStart += 1;
                     }
                     // The outer search resumes at the current position.
