@@ -634,13 +634,13 @@ namespace UnicodeConvertor
                 MyReader.Close();
                 // Without this trailing line break, the last line would not match READLINE.
                 sourceBuffer = sourceBuffer.Insert(sourceBuffer.Length, "\r\n");
-                MatchCollection RegeMatches = reReadLine.Matches(sourceBuffer, 0);
-                pbprocess.Maximum = RegeMatches.Count;
+                MatchCollection lineMatches = reReadLine.Matches(sourceBuffer, 0);
+                pbprocess.Maximum = lineMatches.Count;
 
                 // The body runs once, because bProcess is cleared at the end of the first pass.
                 while (bProcess)
                 {
-                    for (int i = 0; i < RegeMatches.Count; ++i)
+                    for (int i = 0; i < lineMatches.Count; ++i)
                     {
                         Application.DoEvents();
                         if (bProcess == false)
@@ -655,10 +655,10 @@ namespace UnicodeConvertor
                         // Dropping two characters removes a CR LF pair, so source lines are
                         // expected to end in CR LF. Matches shorter than two characters become
                         // empty lines.
-                        sr = (RegeMatches[i].Length >= 2) ? sourceBuffer.Substring(RegeMatches[i].Index, (RegeMatches[i].Length - 2)) : "";
+                        sr = (lineMatches[i].Length >= 2) ? sourceBuffer.Substring(lineMatches[i].Index, (lineMatches[i].Length - 2)) : "";
                         sr = TXTConvert(sr);
                         // Lines are rejoined with CR LF, with none after the last line.
-                        sr += (i == RegeMatches.Count - 1) ? "" : "\r\n";
+                        sr += (i == lineMatches.Count - 1) ? "" : "\r\n";
                         txtDestination += sr;
                         pbprocess.PerformStep();
                     }
