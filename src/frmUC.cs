@@ -784,8 +784,7 @@ namespace UnicodeConvertor
         {
             // Options 1, 3 and 4 write no mark. The bytes go straight to BaseStream, so this must
             // run before anything is written through sw.
-            int op = cbOutput.SelectedIndex;
-            switch (op)
+            switch (cbOutput.SelectedIndex)
             {
                 case 0:
                     for (int i = 0; i < bUTF8Header.Length; i++)
